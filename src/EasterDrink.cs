@@ -34,6 +34,22 @@ public class EasterDrink : UnityEngine.MonoBehaviour {
 			public Enumerator(EasterDrink self_) {
 				self = self_;
 			}
+			internal int state;
+			/// <summary>
+			/// Plays the three clips in turn on the drink's audio source, yielding each clip's length.
+			/// </summary>
+			public override bool MoveNext() {
+				UnityEngine.AudioClip clip;
+				switch (state++) {
+				case 0: clip = self.easteraudio; break;
+				case 1: clip = self.easteraudioaw; break;
+				case 2: clip = self.easteraudiofull; break;
+				default: return false;
+				}
+				self.audio.PlayOneShot(clip);
+				Current = new UnityEngine.WaitForSeconds(clip.length);
+				return true;
+			}
 		}
 	}
 	public virtual void Main(){
