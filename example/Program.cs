@@ -66,7 +66,6 @@ static class Program {
 		exhaust.gameObject.SendMessage("OnMouseDown");
 		mod.gameObject.SendMessage("OnMouseDown");
 		drink.SendMessage("OnMouseDown");
-		camera.SendMessage("OnMouseDown");
 		for (var i = 0; i < 7; i++) {
 			Player.Frame(1);
 			System.Console.WriteLine("light " + light.color);
