@@ -5,6 +5,7 @@ using System.Collections;
 /// Cycles the attached light through red, green, blue, yellow and then clear, one second apart.
 /// </summary>
 public class christmaslights : MonoBehaviour {
+	public bool lighting;
 	// Use this for initialization
 	public virtual void  Start (){
 	
@@ -12,7 +13,10 @@ public class christmaslights : MonoBehaviour {
 	
 	// Update is called once per frame
 	public virtual void  Update (){
-		StartCoroutine(lights1());
+		if (false == lighting) {
+			lighting = true;
+			StartCoroutine(lights1());
+		}
 	}
 	
 	/// <summary>
@@ -29,6 +33,7 @@ public class christmaslights : MonoBehaviour {
 		light.color = Color.yellow;
 		yield return new WaitForSeconds (1);
 		light.color = Color.clear;
+		lighting = false;
 	}
 	
 }

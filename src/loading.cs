@@ -28,6 +28,7 @@ public class loading : MonoBehaviour
       /// Set before this scene loads; it names the scene loaded when the pictures finish.
       /// </summary>
       public static int loadinglevel;
+      public bool loadingstarted;
 
     /// <summary>
     /// 800 by 450 is the design resolution that OnGUI scales to the real screen.
@@ -63,9 +64,11 @@ public class loading : MonoBehaviour
     public virtual void  Update ()
     {
 
-       // Update starts a new coroutine every frame, so many run at once; the earliest one to
-       // finish loads the level.
-       StartCoroutine (loadinggame());
+       // Update starts the coroutine once; it loads the level when its pictures are done.
+       if (false == loadingstarted) {
+           loadingstarted = true;
+           StartCoroutine (loadinggame());
+       }
 
 
     }

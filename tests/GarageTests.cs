@@ -88,6 +88,8 @@ public class GarageTests {
 			Engine.Frames(1);
 			Assert.Equal(colour, light.color);
 		}
+		Engine.Frames(2);
+		Assert.Equal(Color.red, light.color);
 	}
 
 	[Fact]

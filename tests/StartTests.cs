@@ -39,7 +39,7 @@ public class StartTests {
 		for (var i = 0; i < frames; i++) {
 			Assert.Equal(0, Application.loadedLevel);
 			Engine.Frames(1);
-			if (!shown.Contains(screen.loadingt.name)) shown.Add(screen.loadingt.name);
+			if (shown.LastOrDefault() != screen.loadingt.name) shown.Add(screen.loadingt.name);
 		}
 		Screen.width = 800;
 		Screen.height = 450;
