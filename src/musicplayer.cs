@@ -74,7 +74,7 @@ public class musicplayer : MonoBehaviour {
                 tracknumb = (trackindex - (trackindex % 0.1f));
                                     
                 playnow = true; 
-                StartCoroutine (playmusic());
+                StartCoroutine ("playmusic");
             }
            
 	}
@@ -90,6 +90,7 @@ public class musicplayer : MonoBehaviour {
             {
                 playnow = false; 
                 this.audio.clip = null;
+                StopCoroutine ("playmusic");
             }
             else
 	if (false == playnow) {
@@ -98,7 +99,7 @@ public class musicplayer : MonoBehaviour {
             // sees the next track.
             StartCoroutine(audch());
             playnow = true; 
-            StartCoroutine (playmusic());
+            StartCoroutine ("playmusic");
 		}
 
 	}
@@ -219,9 +220,6 @@ public class musicplayer : MonoBehaviour {
     public virtual IEnumerator showsonggui() 
     {
 		showsong = true;
-		// This starts a second copy of the animation alongside the one awaited below, and both
-		// change animatepos.
-		StartCoroutine (animatemusicshow());
 
         yield return StartCoroutine (animatemusicshow());
 		

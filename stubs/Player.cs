@@ -51,6 +51,7 @@ namespace UnityEngine {
 	public class Coroutine {
 		internal IEnumerator routine;
 		internal MonoBehaviour owner;
+		internal string method;
 		internal bool done;
 		object wait;
 		float until;

@@ -75,6 +75,15 @@ namespace UnityEngine {
 			c.Step();
 			return c;
 		}
+
+		/// <summary>Starts the named method as a coroutine, so that StopCoroutine can find it by name.</summary>
+		public Coroutine StartCoroutine(string methodName) {
+			var c = StartCoroutine((IEnumerator)GetType().GetMethod(methodName).Invoke(this, null));
+			c.method = methodName;
+			return c;
+		}
+
+		public void StopCoroutine(string methodName) { Player.running.RemoveAll(c => c.owner == this && c.method == methodName); }
 	}
 
 	public class Transform : Component {
