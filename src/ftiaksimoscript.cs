@@ -29,7 +29,6 @@ public class ftiaksimoscript : MonoBehaviour {
 	/// The rear spring is set for every bike, while the front spring is set only for bikes 0 and 1.
 	/// </summary>
 	public virtual void  Update (){
-		var ao = true;
 		var b = ftiaksimoscript.soustapiso;
 		// The spring is a struct copy, so it must be written back to the hinge joint for the
 		// change to take hold.
@@ -82,12 +81,12 @@ public class ftiaksimoscript : MonoBehaviour {
 				}
 		// Throttle spins the wheel transform by gkazi degrees per frame, so the turning speed
 		// depends on frame rate.
-		if (ftiaksimoscript.go == ao)
+		if (ftiaksimoscript.go)
 			this.rodarotation.Rotate (-Vector3.right * ftiaksimoscript.gkazi);
  
 		// Brake torque is only written while stop is true; releasing stop leaves the last torque
 		// in place.
-		if (ftiaksimoscript.stop == ao){
+		if (ftiaksimoscript.stop){
 			var h3 = ftiaksimoscript.freno;
 			var c = (WheelCollider)this.rodaobj.GetComponent(typeof(WheelCollider));
 			c.brakeTorque = h3;}

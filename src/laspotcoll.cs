@@ -17,12 +17,10 @@ public class laspotcoll : MonoBehaviour {
 		}
 
 	public virtual void  OnTriggerEnter ( Collider coll  ){
-		var i8 = true;
-
 			if (coll.gameObject.tag == "ground") {
 				
 			// In practice mode ground contact is ignored and colls stays false.
-			if (Driving.practice == i8)
+			if (Driving.practice)
                 return;
 				
 			// Nothing here resets colls, so it stays true after the first hit.

@@ -78,9 +78,8 @@ public class loading : MonoBehaviour
     /// </summary>
     public virtual IEnumerator loadinggame()
     {
-        var i = true;
         // Practice takes priority when both practice and copmode are true.
-        if (Driving.practice == i)
+        if (Driving.practice)
         {
 
     
@@ -102,7 +101,7 @@ public class loading : MonoBehaviour
         }
             
             else
-                if (Driving.copmode == i)
+                if (Driving.copmode)
             {
                 var bd = this.loadingtexture1c;
                 loadingt = null;

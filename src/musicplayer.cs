@@ -231,11 +231,10 @@ public class musicplayer : MonoBehaviour {
 	/// </summary>
 	public virtual void  OnGUI ()
 	{
-        var k = true;
 		var b = (@Screen.width / native_width);
 		var c = (@Screen.height / native_height);
 		@GUI.matrix = @Matrix4x4.TRS (@Vector3.zero, @Quaternion.identity, new @Vector3 (b, c, 1));
-        if (k == showsong)
+        if (showsong)
         {
 
             // The song name and author share one rect, so the two styles have to place them apart.

@@ -18,10 +18,8 @@ public class newmodding : MonoBehaviour {
 	public virtual void  Update ()
 	{
 		
-		var abc =true;
-		
 		// The name picks the flag; only the first match is set, and other names set nothing.
-		if (go == abc)
+		if (go)
 		{	                  
             if (gameObject.name == "newmodingexatmisi")
 			bikeselect.newmodingexatmisi = true;
