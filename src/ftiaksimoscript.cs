@@ -29,12 +29,11 @@ public class ftiaksimoscript : MonoBehaviour {
 	/// The rear spring is set for every bike, while the front spring is set only for bikes 0 and 1.
 	/// </summary>
 	public virtual void  Update (){
-		var b = ftiaksimoscript.soustapiso;
 		// The spring is a struct copy, so it must be written back to the hinge joint for the
 		// change to take hold.
-		var g = this.soustapisoobj.hingeJoint.spring;
-		g.spring = b;	
-		this.soustapisoobj.hingeJoint.spring = g;
+		var spring = this.soustapisoobj.hingeJoint.spring;
+		spring.spring = ftiaksimoscript.soustapiso;	
+		this.soustapisoobj.hingeJoint.spring = spring;
 
    
 		if (bikeselect.bikeint == 2) {
@@ -44,16 +43,14 @@ public class ftiaksimoscript : MonoBehaviour {
 
 		// A front value of 0 means untuned; 19 is used as the default spring strength instead.
 		if (ftiaksimoscript.soustampros==0){
-			var h = 19;
 			// zDrive is a struct copy and only takes effect once assigned back to the joint.
 			var p = ((ConfigurableJoint)this.soustamprosobj.GetComponent(typeof(ConfigurableJoint))).zDrive;
-			p.positionSpring = h;
+			p.positionSpring = 19;
 			((ConfigurableJoint)this.soustamprosobj.GetComponent(typeof(ConfigurableJoint))).zDrive = p;}
 
 			else {
-			var p2 = ftiaksimoscript.soustampros;
 			var p3 = ((ConfigurableJoint)this.soustamprosobj.GetComponent(typeof(ConfigurableJoint))).zDrive;
-			p3.positionSpring = p2;
+			p3.positionSpring = ftiaksimoscript.soustampros;
 			((ConfigurableJoint)this.soustamprosobj.GetComponent(typeof(ConfigurableJoint))).zDrive = p3;}
 			
 			
@@ -63,15 +60,13 @@ public class ftiaksimoscript : MonoBehaviour {
 			else if (bikeselect.bikeint == 1) {
 			
 		if (ftiaksimoscript.soustampros==0){
-			var h2 = 19;
 			var p4 = ((ConfigurableJoint)this.soustamprosobj.GetComponent(typeof(ConfigurableJoint))).zDrive;
-			p4.positionSpring = h2;
+			p4.positionSpring = 19;
 			((ConfigurableJoint)this.soustamprosobj.GetComponent(typeof(ConfigurableJoint))).zDrive = p4;}
 
 			else {
-			var p5 = ftiaksimoscript.soustampros;
 			var p6 = ((ConfigurableJoint)this.soustamprosobj.GetComponent(typeof(ConfigurableJoint))).zDrive;
-			p6.positionSpring = p5;
+			p6.positionSpring = ftiaksimoscript.soustampros;
 			((ConfigurableJoint)this.soustamprosobj.GetComponent(typeof(ConfigurableJoint))).zDrive = p6;}
 			
 				
@@ -87,9 +82,8 @@ public class ftiaksimoscript : MonoBehaviour {
 		// Brake torque is only written while stop is true; releasing stop leaves the last torque
 		// in place.
 		if (ftiaksimoscript.stop){
-			var h3 = ftiaksimoscript.freno;
-			var c = (WheelCollider)this.rodaobj.GetComponent(typeof(WheelCollider));
-			c.brakeTorque = h3;}
+			var wheel = (WheelCollider)this.rodaobj.GetComponent(typeof(WheelCollider));
+			wheel.brakeTorque = ftiaksimoscript.freno;}
 	}
 	
 }
