@@ -83,51 +83,35 @@ public class loading : MonoBehaviour
         {
 
     
-                var  ba = loadingtexture1p;
-                loadingt = null;
-                loadingt = ba;
+                loadingt = loadingtexture1p;
                 
                 yield return new WaitForSeconds (2);
                 
-                var  bb = loadingtexture2p;
-                loadingt = null;
-                loadingt = bb;
+                loadingt = loadingtexture2p;
                 
                 yield return new WaitForSeconds (2);
 
-                var bc = loadingtexture3p;
-                loadingt = null;
-                loadingt = bc;
+                loadingt = loadingtexture3p;
         }
             
             else
                 if (Driving.copmode)
             {
-                var bd = this.loadingtexture1c;
-                loadingt = null;
-
-                loadingt = bd;
+                loadingt = this.loadingtexture1c;
 
                 yield return new WaitForSeconds(2);
 
-                var be = this.loadingtexture2c;
-                loadingt = null;
-                loadingt = be;
+                loadingt = this.loadingtexture2c;
 
                 yield return new WaitForSeconds(3);
             }
             else
             {
-                var bd2 = this.loadingtexture1e;
-                loadingt = null;
-
-                loadingt = bd2;
+                loadingt = this.loadingtexture1e;
 
                 yield return new WaitForSeconds(2);
 
-                var be2 = this.loadingtexture2e;
-                loadingt = null;
-                loadingt = be2;
+                loadingt = this.loadingtexture2e;
 
                 yield return new WaitForSeconds(3);
             }
