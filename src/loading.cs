@@ -136,15 +136,14 @@ public class loading : MonoBehaviour
     public virtual void  OnGUI ()
     {
 
-        var b = (@Screen.width / native_width);
-        var c = (@Screen.height / native_height);
-        @GUI.matrix = @Matrix4x4.TRS (@Vector3.zero, @Quaternion.identity, new @Vector3 (b, c, 1));
-        var r = new Rect (0.0f, 0.0f, 800, 450);
+        var widthscale = Screen.width / native_width;
+        var heightscale = Screen.height / native_height;
+        GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (widthscale, heightscale, 1));
+        var rect = new Rect (0.0f, 0.0f, 800, 450);
         // Hardcode the x,y,w,h
-        var f = @ScaleMode.StretchToFill;
-        var ad = true; // Blend texture with the objects behind it
-        // loadingt stays null until the first wait ends, so at first nothing may be drawn.
-        @GUI.DrawTexture (r, loadingt, f, ad);
+        // Update starts loadinggame before the first OnGUI, so loadingt is already set here.
+        // true blends the texture with the objects behind it.
+        GUI.DrawTexture (rect, loadingt, ScaleMode.StretchToFill, true);
         
         
     }

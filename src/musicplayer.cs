@@ -231,9 +231,9 @@ public class musicplayer : MonoBehaviour {
 	/// </summary>
 	public virtual void  OnGUI ()
 	{
-		var b = (@Screen.width / native_width);
-		var c = (@Screen.height / native_height);
-		@GUI.matrix = @Matrix4x4.TRS (@Vector3.zero, @Quaternion.identity, new @Vector3 (b, c, 1));
+		var widthscale = Screen.width / native_width;
+		var heightscale = Screen.height / native_height;
+		GUI.matrix = Matrix4x4.TRS (Vector3.zero, Quaternion.identity, new Vector3 (widthscale, heightscale, 1));
         if (showsong)
         {
 
