@@ -14,10 +14,9 @@ public Material colormat;
 		public virtual void  Update (){
 			// Vector3.left.y is 0, so this writes 0 into the quaternion's y component, not an
 			// angle.
-			var b = Vector3.left.y;
-			var g = transform.rotation;
-			g.y = b;
-			transform.rotation = g;
+			var rotation = transform.rotation;
+			rotation.y = Vector3.left.y;
+			transform.rotation = rotation;
         }
 	
 }
